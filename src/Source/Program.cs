@@ -10,7 +10,7 @@ namespace Test
         static void Main()
         {
             string version = "BraneZa Offical Miner v1";
-            string version1 = @"
+            string banner = @"
 
      __          _          __     ___      _           ___  __  __ _           _          _                 
   /\ \ \___  ___| |_ __ _  /__\   / __\___ (_)_ __     /___\/ _|/ _(_) ___ __ _| |   /\/\ (_)_ __   ___ _ __ 
@@ -22,22 +22,22 @@ namespace Test
                
     ";
             Console.Title = version;
-            Console.WriteLine(version1);
+            Console.WriteLine(banner);
             Console.WriteLine("-------------------------------------------------------------------------------------------------------------------");
             Console.WriteLine("Loading...");
-            string message = GeneratePassword(6, 6, 6);
+            string secret = GeneratePassword(6, 6, 6);
             Thread.Sleep(6000);
             Console.WriteLine("Starting Miner...");
             Thread.Sleep(6000);
             Console.WriteLine("-------------------------------------------------------------------------------------------------------------------");
             Console.Title = version;
-            Console.WriteLine(version1);
+            Console.WriteLine(banner);
             while (true)
             {
                 string guess = GeneratePassword(6, 6, 6);
                 Console.WriteLine(guess);
-                if (message == guess) { Console.WriteLine(" - COIN WAS FOUND!"); }
-                if (message == guess) { string message1 = @"Coin Was Found!"; File.AppendAllLines(@"LocalCoins.MINEDCOIN",
+                if (secret == guess) { Console.WriteLine(" - COIN WAS FOUND!"); }
+                if (secret == guess) { string message1 = @"Coin Was Found!"; File.AppendAllLines(@"LocalCoins.MINEDCOIN",
                 new string[] { DateTime.Now.ToString() + message1.ToString() }); }
             }
 
