@@ -37,8 +37,8 @@ namespace Test
                 string guess = GeneratePassword(6, 6, 6);
                 Console.WriteLine(guess);
                 if (secret == guess) { Console.WriteLine(" - COIN WAS FOUND!"); }
-                if (secret == guess) { string message1 = @"Coin Was Found!"; File.AppendAllLines(@"LocalCoins.MINEDCOIN",
-                new string[] { DateTime.Now.ToString() + message1.ToString() }); }
+                if (secret == guess) { File.AppendAllLines(@"LocalCoins.MINEDCOIN",
+                new string[] { DateTime.Now.ToString() + "Coin Was Found!" }); }
             }
 
         }
